@@ -1,0 +1,11 @@
+namespace ZalsaLia.Options
+{
+    public enum OptionGroupEnum
+    {
+        Integrations,
+        Extra,
+        Applications,
+        Requirements,
+        GalsaVel
+    }
+}
