@@ -16,14 +16,19 @@ namespace ZalsaLia
         public static bool OS64BIT { get; set; } = false;
         public static string EXEPATH { get; } = Assembly.GetExecutingAssembly().Location;
         /// <summary>
-        /// This path always ends with a backslash, so callers append a file name directly, e.g.
-        /// EXEDIR + NAME_INSTALL + ".exe".
+        /// This path always ends with the directory separator (a backslash on Windows), so callers
+        /// append a file name directly, e.g. EXEDIR + NAME_INSTALL + ".exe", and the result can be
+        /// compared with EXEPATH.
         /// </summary>
-        public static string EXEDIR { get; } = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\";
+        public static string EXEDIR { get; } = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + Path.DirectorySeparatorChar;
 
         public static string NAME_INSTALL { get; } = "GalsaVel Installer";
 
-        public static string INSTALL_LOCATION { get; set; } = "C:\\GalsaVel\\";
+        /// <summary>
+        /// Ends with a separator. The environment variable GALSAVEL_INSTALL_LOCATION, when set,
+        /// replaces the default and must end with one too.
+        /// </summary>
+        public static string INSTALL_LOCATION { get; set; } = System.Environment.GetEnvironmentVariable("GALSAVEL_INSTALL_LOCATION") ?? "C:\\GalsaVel\\";
         /// <summary>
         /// Unlike INSTALL_LOCATION, this path has no trailing backslash.
         /// </summary>
@@ -31,9 +36,10 @@ namespace ZalsaLia
 
         /// <summary>
         /// Ends with "/". InstallerInit appends KEY_INSTALL + "/" + KEY_INSTALL + ".exe" to it for
-        /// the installer's own download.
+        /// the installer's own download. The environment variable GALSAVEL_DOWNLOADURL, when set,
+        /// replaces the vendor's server and must end with "/" too.
         /// </summary>
-        public static string DOWNLOADURL { get; } = "https://api.vendor.example/software/installer/";
+        public static string DOWNLOADURL { get; } = System.Environment.GetEnvironmentVariable("GALSAVEL_DOWNLOADURL") ?? "https://api.vendor.example/software/installer/";
 
         public static string KEY_JAVA { get; } = "java";
         public static string KEY_NET { get; } = "net";
@@ -53,5 +59,17 @@ namespace ZalsaLia
         public static string PRETTY_POS { get; } = "GalsaVel";
         public static string PRETTY_CLOUD { get; } = "Cloud Synchronisation";
         public static string PRETTY_INSTALL { get; } = "GalsaVel Installer";
+    }
+
+    static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            Application.Run(new InstallerInit());
+        }
     }
 }

@@ -5,7 +5,7 @@ namespace ZalsaLia.Options
         Integrations,
         Extra,
         Applications,
-        Requirements,
+        Prerequisites,
         GalsaVel
     }
 }

@@ -7,7 +7,7 @@ namespace ZalsaLia.Options
 {
     class OptionJava : AbstractGeneralOption
     {
-        public override OptionGroupEnum Group { get; set; }
+        public override OptionGroupEnum Group { get; set; } = OptionGroupEnum.Prerequisites;
         public override string Key { get; set; } = KEY_JAVA;
         public override string PrettyName { get; set; } = PRETTY_JAVA;
 

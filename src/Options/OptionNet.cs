@@ -8,7 +8,7 @@ namespace ZalsaLia.Options
 {
     class OptionNet : AbstractGeneralOption
     {
-        public override OptionGroupEnum Group { get; set; }
+        public override OptionGroupEnum Group { get; set; } = OptionGroupEnum.Prerequisites;
         public override string Key { get; set; } = KEY_NET;
         public override string PrettyName { get; set; } = PRETTY_NET;
 
