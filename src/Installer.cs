@@ -64,14 +64,16 @@ namespace ZalsaLia
         }
 
         /// <summary>
-        /// Closing this form ends the application.
+        /// Closing this form ends the application. It runs inside the dialogs of the location and
+        /// options screens, whose loops Application.Exit leaves waiting under Mono, so the process
+        /// is ended directly.
         /// </summary>
         private void close()
         {
             if (Application.MessageLoop)
             {
                 // WinForms app
-                Application.Exit();
+                Environment.Exit(0);
             }
         }
     }
