@@ -102,7 +102,8 @@ namespace ZalsaLia.Install
 
         private static void ExecuteCommand(string cmd)
         { 
-            System.Diagnostics.ProcessStartInfo procStartInfo = new System.Diagnostics.ProcessStartInfo(cmd);
+            // A .vbs is run by its script host, as Windows does when the file itself is opened.
+            System.Diagnostics.ProcessStartInfo procStartInfo = new System.Diagnostics.ProcessStartInfo("wscript", "\"" + cmd + "\"");
             System.Diagnostics.Process proc = new System.Diagnostics.Process();
             proc.StartInfo = procStartInfo;
             proc.Start();
