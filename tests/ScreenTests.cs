@@ -14,6 +14,27 @@ namespace ZalsaLia.Tests
 
         static string Space(double bytes) => "Disk space required: " + Math.Round(bytes / 1024 / 1024, 2) + "MB";
 
+        /// <summary>
+        /// Answers each message box with the button given, keeping its text, and hides the
+        /// Installer form once it reports completion (Close would end the process, as it does for
+        /// the user). True when done with the form.
+        /// </summary>
+        static bool FinishInstall(Form form, List<string> messages, string answer)
+        {
+            if (form is Installer installer)
+            {
+                if (Ui.Get<Label>(installer, "t_status").Text != "Installation complete!")
+                    return false;
+                installer.Hide();
+            }
+            if (Ui.MessageText(form) != null)
+            {
+                messages.Add(Ui.MessageText(form));
+                Ui.Answer(form, answer);
+            }
+            return true;
+        }
+
         [Fact]
         public void Location_and_options_screens_lead_to_the_install_of_the_checked_options()
         {
@@ -25,7 +46,7 @@ namespace ZalsaLia.Tests
                 + Served("auto", "auto.exe") + Served("pos", "pos.exe");
             var tree = new List<string>();
             var messages = new List<string>();
-            string status = null;
+            bool complete = false;
             int ticks = 0, step = 0;
 
             Ui.Run(() =>
@@ -34,7 +55,7 @@ namespace ZalsaLia.Tests
                 location.Show();
                 Assert.Equal(folder, Ui.Get<TextBox>(location, "t_install_folder").Text);
                 Ui.Click(location, "b_install");
-                Ui.WaitFor(() => status == "Installation complete!");
+                Ui.WaitFor(() => complete);
                 Assert.False(location.Visible);
             }, form =>
             {
@@ -70,19 +91,9 @@ namespace ZalsaLia.Tests
                             return true;
                     }
                 }
-                if (form is Installer installer)
-                {
-                    status = Ui.Get<Label>(installer, "t_status").Text;
-                    if (status != "Installation complete!")
-                        return false;
-                    installer.Hide(); // Close would end the process, as it does for the user
-                }
-                if (Ui.MessageText(form) != null)
-                {
-                    messages.Add(Ui.MessageText(form));
-                    Ui.Answer(form, "Yes");
-                }
-                return true;
+                bool finished = FinishInstall(form, messages, "Yes");
+                complete |= finished && form is Installer;
+                return finished;
             });
 
             Assert.Equal(new[] {
@@ -107,18 +118,8 @@ namespace ZalsaLia.Tests
             Ui.Run(() => new Installer(new List<IOption> { installed, missing, new OptionAuto() }).ShowDialog(), form =>
             {
                 if (form is Installer installer)
-                {
                     progress = Ui.Get<ProgressBar>(installer, "p_progress");
-                    if (Ui.Get<Label>(installer, "t_status").Text != "Installation complete!")
-                        return false;
-                    installer.Hide(); // Close would end the process, as it does for the user
-                }
-                if (Ui.MessageText(form) != null)
-                {
-                    messages.Add(Ui.MessageText(form));
-                    Ui.Answer(form, "OK");
-                }
-                return true;
+                return FinishInstall(form, messages, "OK");
             });
 
             Assert.False(installed.Deployed);
