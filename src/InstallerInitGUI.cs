@@ -31,11 +31,20 @@ namespace ZalsaLia
         private void InstallerSetup()
         {
             // Only the headers are needed: the server's Last-Modified time is compared with the
-            // local file's write time.
-            var response = (HttpWebResponse)WebRequest.Create(new System.Uri(CONSTANTS.DOWNLOADURL + CONSTANTS.KEY_INSTALL +"/" + CONSTANTS.KEY_INSTALL + ".exe")).GetResponse();
-            response.Close();
-
-            DateTime serverInstallDate = response.LastModified;
+            // local file's write time. A server that can't be reached skips the check, and setup
+            // continues with the current installer.
+            DateTime serverInstallDate;
+            try
+            {
+                var response = (HttpWebResponse)WebRequest.Create(new System.Uri(CONSTANTS.DOWNLOADURL + CONSTANTS.KEY_INSTALL +"/" + CONSTANTS.KEY_INSTALL + ".exe")).GetResponse();
+                serverInstallDate = response.LastModified;
+                response.Close();
+            }
+            catch (Exception ex)
+            {
+                Logger.Write(ex.ToString());
+                return;
+            }
             DateTime localInstallDate = new FileInfo(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\" + CONSTANTS.NAME_INSTALL + ".exe").LastWriteTime;
 
             if (serverInstallDate > localInstallDate)
@@ -74,7 +83,8 @@ namespace ZalsaLia
         }
 
         /// <summary>
-        /// Application.Exit is called only while a message loop runs.
+        /// Application.Exit is called while a message loop runs. Before one runs, as during Load,
+        /// the process ends at once.
         /// </summary>
         private void close()
         {
@@ -82,6 +92,10 @@ namespace ZalsaLia
             {
                 // WinForms app
                 Application.Exit();
+            }
+            else
+            {
+                Environment.Exit(0);
             }
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -165,6 +166,42 @@ namespace ZalsaLia.Tests
                 if (lines.Count > 0 || i == 100)
                     return lines;
                 Thread.Sleep(100);
+            }
+        }
+    }
+
+    /// <summary>
+    /// The installer in a process of its own, started as the user starts it, on the tests' display,
+    /// from the tests' output folder (the tests themselves run from a shadow copy, without the
+    /// installer's config).
+    /// </summary>
+    static class Started
+    {
+        public static string Folder { get; } = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+
+        public static Process Installer(string downloadUrl)
+        {
+            var info = new ProcessStartInfo("mono", "\"" + Folder + CONSTANTS.NAME_INSTALL + ".exe\"") { UseShellExecute = false };
+            info.EnvironmentVariables["GALSAVEL_DOWNLOADURL"] = downloadUrl;
+            // Its log goes to a file of its own: two processes appending to one file overwrite
+            // each other's lines.
+            info.EnvironmentVariables["USERPROFILE"] = Path.GetTempPath();
+            return Process.Start(info);
+        }
+
+        /// <summary>
+        /// Waits up to 30 seconds for a shown window with this title and, through xdotool, presses
+        /// the keys given in it. False when no such window came.
+        /// </summary>
+        public static bool Window(string title, string keys = "")
+        {
+            string args = "search --sync --onlyvisible --name \"^" + title + "$\" sleep 1" + (keys == "" ? "" : " key --window %1 " + keys);
+            using (Process xdotool = Process.Start(new ProcessStartInfo("xdotool", args) { UseShellExecute = false }))
+            {
+                bool came = xdotool.WaitForExit(30000);
+                if (!came)
+                    xdotool.Kill();
+                return came && xdotool.ExitCode == 0;
             }
         }
     }

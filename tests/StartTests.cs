@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -8,15 +9,18 @@ namespace ZalsaLia.Tests
 {
     public class StartTests
     {
-        [Theory]
-        [InlineData("Yes")]
-        [InlineData("No")]
-        public void A_newer_installer_on_the_server_is_offered_then_the_location_screen_opens(string answer)
+        /// <summary>Makes the server's installer the newer one, and returns where its download goes.</summary>
+        static string Outdate(string folder)
         {
-            string exe = CONSTANTS.EXEDIR + CONSTANTS.NAME_INSTALL + ".exe";
-            string update = CONSTANTS.EXEDIR + "install.exe";
-            File.SetLastWriteTime(exe, new DateTime(2000, 1, 1));
-            File.Delete(update);
+            File.SetLastWriteTime(folder + CONSTANTS.NAME_INSTALL + ".exe", new DateTime(2000, 1, 1));
+            File.Delete(folder + "install.exe");
+            return folder + "install.exe";
+        }
+
+        [Fact]
+        public void A_newer_installer_on_the_server_is_offered_and_No_opens_the_location_screen()
+        {
+            string update = Outdate(CONSTANTS.EXEDIR);
             string question = null;
 
             Ui.Run(() =>
@@ -28,17 +32,52 @@ namespace ZalsaLia.Tests
                 if (Ui.MessageText(form) != null)
                 {
                     question = Ui.MessageText(form);
-                    Ui.Answer(form, answer);
+                    Ui.Answer(form, "No");
                 }
                 return true;
             });
 
             Assert.Equal("A newer version of the installer is available, update now?", question);
-            Assert.True(File.Exists(exe));
-            if (answer == "Yes")
-                Assert.Equal(new[] { update + " " }, Stubs.Logged(update));
-            else
-                Assert.False(File.Exists(update));
+            Assert.True(File.Exists(CONSTANTS.EXEDIR + CONSTANTS.NAME_INSTALL + ".exe"));
+            Assert.False(File.Exists(update));
+        }
+
+        [Fact]
+        public void Yes_starts_the_newer_installer_and_ends_this_one()
+        {
+            string update = Outdate(Started.Folder);
+            using (Process installer = Started.Installer(CONSTANTS.DOWNLOADURL))
+            {
+                try
+                {
+                    Assert.True(Started.Window("GalsaVel Installer Update", "Return"));
+                    Assert.True(installer.WaitForExit(30000), "the old installer went on");
+                }
+                finally
+                {
+                    if (!installer.HasExited)
+                        installer.Kill();
+                }
+            }
+            Assert.Equal(new[] { update + " " }, Stubs.Logged(update));
+        }
+
+        [Fact]
+        public void A_server_that_cannot_be_reached_skips_the_update_and_opens_the_location_screen()
+        {
+            using (Process installer = Started.Installer("http://127.0.0.1:1/software/installer/"))
+            {
+                try
+                {
+                    Assert.True(Started.Window("GalsaVel - Setup"));
+                    Assert.False(installer.HasExited);
+                }
+                finally
+                {
+                    if (!installer.HasExited)
+                        installer.Kill();
+                }
+            }
         }
     }
 }

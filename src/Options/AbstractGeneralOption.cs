@@ -41,9 +41,10 @@ namespace ZalsaLia.Options
             try
             {
                 HttpWebResponse webRes = (HttpWebResponse)((HttpWebRequest)WebRequest.Create(new Uri(CONSTANTS.DOWNLOADURL + this.Key + "/" + this.Key + this._32 + "." + this.Type))).GetResponse();
+                long size = webRes.ContentLength;
                 webRes.Close();
                 // Return the file size in bytes.
-                return webRes.ContentLength;
+                return size;
             }
             catch (Exception e)
             {
