@@ -22,10 +22,12 @@ namespace ZalsaLia
             {
                 Log(logMessage, tw);
             }
-            catch (IOException e)
+            catch (Exception e) when (e is IOException || e is ObjectDisposedException)
             {
-                Write(e.ToString());
-                tw.Close();
+                // The file can't be written (a full disk, say), or was closed after that: the
+                // message and the error are kept in logOutput alone.
+                Log(logMessage + " (" + e.Message + ")", TextWriter.Null);
+                try { tw.Close(); } catch (IOException) { }
             }
         }
 

@@ -1,7 +1,9 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using Xunit;
 using ZalsaLia.Downloader;
 
@@ -32,6 +34,32 @@ namespace ZalsaLia.Tests
                 log.BaseStream.Seek(logged, SeekOrigin.Begin);
                 Assert.Equal(2, log.ReadToEnd().Split('\n').Count(line => line.Contains("(404)")));
             }
+        }
+
+        [Fact]
+        public void A_log_file_that_cannot_be_written_keeps_the_messages_and_the_failures_reported()
+        {
+            FieldInfo writer = typeof(Logger).GetField("tw", BindingFlags.NonPublic | BindingFlags.Static);
+            object file = writer.GetValue(null);
+            int logged = Logger.logOutput.Length;
+            var results = new List<bool>();
+            // /dev/full opens and then refuses every write, as a full disk does.
+            writer.SetValue(null, TextWriter.Synchronized(new StreamWriter(new FileStream("/dev/full", FileMode.Open, FileAccess.Write))));
+            try
+            {
+                Ui.Run(() =>
+                {
+                    for (int i = 0; i < 2; i++)
+                        results.Add(DownloadController.Download(CONSTANTS.DOWNLOADURL + "auto/none.exe", Stubs.NewInstallLocation()));
+                }, form => true);
+            }
+            finally
+            {
+                writer.SetValue(null, file);
+            }
+
+            Assert.Equal(new[] { false, false }, results);
+            Assert.Equal(2, Logger.logOutput.Substring(logged).Split('\n').Count(line => line.Contains("(404)")));
         }
 
         [Fact]
