@@ -2,9 +2,11 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
+using ZalsaLia.Install;
 using ZalsaLia.Options;
 using ZalsaLia.Pre_Install;
 
@@ -97,6 +99,19 @@ namespace ZalsaLia.Tests
             string folder = Stubs.NewInstallLocation();
 
             Assert.True(Deploy(new OptionAuto()));
+            Assert.Equal(new[] { folder + "GalsaVelUpdater.exe" }, Directory.GetFiles(folder));
+        }
+
+        [Fact]
+        public void A_file_that_stays_empty_is_still_moved()
+        {
+            string folder = Stubs.NewInstallLocation();
+            File.WriteAllText(folder + "auto.exe", "");
+
+            var move = new Thread(() => FileHandler.MoveRenameFile(folder + "auto.exe", folder + "GalsaVelUpdater.exe")) { IsBackground = true };
+            move.Start();
+
+            Assert.True(move.Join(TimeSpan.FromSeconds(30)));
             Assert.Equal(new[] { folder + "GalsaVelUpdater.exe" }, Directory.GetFiles(folder));
         }
 

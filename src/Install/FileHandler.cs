@@ -15,9 +15,11 @@ namespace ZalsaLia.Install
             if (!File.Exists(FromPath))
                 return;
 
+            // An empty or locked file never turns ready: after five seconds it is moved as it is.
+            DateTime giveUp = DateTime.Now.AddSeconds(5);
             while (isCopied)
             {
-                if (IsFileReady(FromPath))
+                if (IsFileReady(FromPath) || DateTime.Now > giveUp)
                 {
                     if (File.Exists(ToPath))
                     {
