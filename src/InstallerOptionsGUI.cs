@@ -15,6 +15,7 @@ namespace ZalsaLia
         private string string_required_space = "Disk space required: ";
 
         private double FileSizeOnDisk;
+        private readonly object file_size_lock = new object();
 
         public InstallerOptions()
         {
@@ -46,30 +47,35 @@ namespace ZalsaLia
         {
             Thread task = new Thread(() => {
                 Thread.CurrentThread.IsBackground = true;
-                // The field accumulates the total, so it must be reset on each run.
-                FileSizeOnDisk = 0;
-                foreach(TreeNode node in tree_option.Nodes)
+                // One sum at a time: each run resets the shared total, and the last run reads
+                // the tree after the last change.
+                lock (file_size_lock)
                 {
-                    foreach(TreeNode optionnode in node.Nodes)
+                    // The field accumulates the total, so it must be reset on each run.
+                    FileSizeOnDisk = 0;
+                    foreach(TreeNode node in tree_option.Nodes)
                     {
-                        // A checked option that does not derive from AbstractGeneralOption adds
-                        // nothing to the total.
-                        if (optionnode.Checked && optionnode.Tag is AbstractGeneralOption)
+                        foreach(TreeNode optionnode in node.Nodes)
                         {
-                            FileSizeOnDisk += (optionnode.Tag as IOption).GetDownloadSize();
+                            // A checked option that does not derive from AbstractGeneralOption adds
+                            // nothing to the total.
+                            if (optionnode.Checked && optionnode.Tag is AbstractGeneralOption)
+                            {
+                                FileSizeOnDisk += (optionnode.Tag as IOption).GetDownloadSize();
+                            }
                         }
                     }
-                }
-                string required_space_pretty = string_required_space + Math.Round(FileSizeOnDisk / 1024 / 1024,2).ToString()+"MB";
-                // The label belongs to the UI thread, so from this thread the update goes through
-                // Invoke.
-                if (t_space_required.InvokeRequired)
-                {
-                    t_space_required.Invoke((MethodInvoker)(() => t_space_required.Text = required_space_pretty));
-                }
-                else
-                {
-                    t_space_required.Text = required_space_pretty;
+                    string required_space_pretty = string_required_space + Math.Round(FileSizeOnDisk / 1024 / 1024,2).ToString()+"MB";
+                    // The label belongs to the UI thread, so from this thread the update goes through
+                    // Invoke.
+                    if (t_space_required.InvokeRequired)
+                    {
+                        t_space_required.Invoke((MethodInvoker)(() => t_space_required.Text = required_space_pretty));
+                    }
+                    else
+                    {
+                        t_space_required.Text = required_space_pretty;
+                    }
                 }
             });
 
