@@ -179,14 +179,26 @@ namespace ZalsaLia.Tests
     {
         public static string Folder { get; } = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
 
-        public static Process Installer(string downloadUrl)
+        /// <summary>Starts the installer, hands it to the check, and kills it if it still runs after.</summary>
+        public static void Installer(string downloadUrl, Action<Process> check)
         {
             var info = new ProcessStartInfo("mono", "\"" + Folder + CONSTANTS.NAME_INSTALL + ".exe\"") { UseShellExecute = false };
             info.EnvironmentVariables["GALSAVEL_DOWNLOADURL"] = downloadUrl;
             // Its log goes to a file of its own: two processes appending to one file overwrite
             // each other's lines.
             info.EnvironmentVariables["USERPROFILE"] = Path.GetTempPath();
-            return Process.Start(info);
+            using (Process installer = Process.Start(info))
+            {
+                try
+                {
+                    check(installer);
+                }
+                finally
+                {
+                    if (!installer.HasExited)
+                        installer.Kill();
+                }
+            }
         }
 
         /// <summary>

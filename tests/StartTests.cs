@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -12,9 +11,10 @@ namespace ZalsaLia.Tests
         /// <summary>Makes the server's installer the newer one, and returns where its download goes.</summary>
         static string Outdate(string folder)
         {
+            string update = folder + "install.exe";
             File.SetLastWriteTime(folder + CONSTANTS.NAME_INSTALL + ".exe", new DateTime(2000, 1, 1));
-            File.Delete(folder + "install.exe");
-            return folder + "install.exe";
+            File.Delete(update);
+            return update;
         }
 
         [Fact]
@@ -46,38 +46,22 @@ namespace ZalsaLia.Tests
         public void Yes_starts_the_newer_installer_and_ends_this_one()
         {
             string update = Outdate(Started.Folder);
-            using (Process installer = Started.Installer(CONSTANTS.DOWNLOADURL))
+            Started.Installer(CONSTANTS.DOWNLOADURL, installer =>
             {
-                try
-                {
-                    Assert.True(Started.Window("GalsaVel Installer Update", "Return"));
-                    Assert.True(installer.WaitForExit(30000), "the old installer went on");
-                }
-                finally
-                {
-                    if (!installer.HasExited)
-                        installer.Kill();
-                }
-            }
+                Assert.True(Started.Window("GalsaVel Installer Update", "Return"));
+                Assert.True(installer.WaitForExit(30000), "the old installer went on");
+            });
             Assert.Equal(new[] { update + " " }, Stubs.Logged(update));
         }
 
         [Fact]
         public void A_server_that_cannot_be_reached_skips_the_update_and_opens_the_location_screen()
         {
-            using (Process installer = Started.Installer("http://127.0.0.1:1/software/installer/"))
+            Started.Installer("http://127.0.0.1:1/software/installer/", installer =>
             {
-                try
-                {
-                    Assert.True(Started.Window("GalsaVel - Setup"));
-                    Assert.False(installer.HasExited);
-                }
-                finally
-                {
-                    if (!installer.HasExited)
-                        installer.Kill();
-                }
-            }
+                Assert.True(Started.Window("GalsaVel - Setup"));
+                Assert.False(installer.HasExited);
+            });
         }
     }
 }
