@@ -18,7 +18,7 @@ namespace ZalsaLia
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Installer));
             this.p_progress = new System.Windows.Forms.ProgressBar();
             this.t_status = new System.Windows.Forms.Label();
-            this.button1 = new System.Windows.Forms.Button();
+            this.b_close = new System.Windows.Forms.Button();
             this.picture_load = new System.Windows.Forms.PictureBox();
             ((System.ComponentModel.ISupportInitialize)(this.picture_load)).BeginInit();
             this.SuspendLayout();
@@ -39,18 +39,18 @@ namespace ZalsaLia
             this.t_status.TabIndex = 1;
             this.t_status.Text = "Initializing Installation";
             // 
-            // button1
+            // b_close
             // 
-            this.button1.BackColor = System.Drawing.SystemColors.ButtonHighlight;
-            this.button1.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.button1.Font = new System.Drawing.Font("Trebuchet MS", 8.25F, System.Drawing.FontStyle.Bold);
-            this.button1.Location = new System.Drawing.Point(316, 57);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(85, 23);
-            this.button1.TabIndex = 2;
-            this.button1.Text = "Close";
-            this.button1.UseVisualStyleBackColor = false;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.b_close.BackColor = System.Drawing.SystemColors.ButtonHighlight;
+            this.b_close.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.b_close.Font = new System.Drawing.Font("Trebuchet MS", 8.25F, System.Drawing.FontStyle.Bold);
+            this.b_close.Location = new System.Drawing.Point(316, 57);
+            this.b_close.Name = "b_close";
+            this.b_close.Size = new System.Drawing.Size(85, 23);
+            this.b_close.TabIndex = 2;
+            this.b_close.Text = "Close";
+            this.b_close.UseVisualStyleBackColor = false;
+            this.b_close.Click += new System.EventHandler(this.b_close_Click);
             // 
             // picture_load
             // 
@@ -69,7 +69,7 @@ namespace ZalsaLia
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(414, 87);
             this.Controls.Add(this.picture_load);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.b_close);
             this.Controls.Add(this.t_status);
             this.Controls.Add(this.p_progress);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
@@ -79,7 +79,7 @@ namespace ZalsaLia
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Installer";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.formClosed);
-            this.Shown += new System.EventHandler(this.Installer_Load);
+            this.Shown += new System.EventHandler(this.Installer_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.picture_load)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -87,7 +87,7 @@ namespace ZalsaLia
 
         private System.Windows.Forms.ProgressBar p_progress;
         private System.Windows.Forms.Label t_status;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button b_close;
         private System.Windows.Forms.PictureBox picture_load;
     }
 }

@@ -46,14 +46,14 @@ namespace ZalsaLia
         /// Wired to Shown rather than Load, so the window is already visible when installing
         /// starts.
         /// </summary>
-        private void Installer_Load(object sender, EventArgs e)
+        private void Installer_Shown(object sender, EventArgs e)
         {
             this.InstallSelectedOptions();
 
             this.FinalizeInstallation();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void b_close_Click(object sender, EventArgs e)
         {
             this.close();
         }
