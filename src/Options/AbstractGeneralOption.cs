@@ -8,7 +8,7 @@ namespace ZalsaLia.Options
     public abstract class AbstractGeneralOption : IOption
     {
         public abstract string Key { get; set; }
-        public virtual string _32 { get; set; } = "";
+        public virtual string ArchitectureSuffix { get; set; } = "";
         public virtual string Type { get; set; } = "exe";
         public virtual OptionGroupEnum Group { get; set; } = OptionGroupEnum.Extra;
         public abstract string PrettyName { get; set; }
@@ -27,7 +27,7 @@ namespace ZalsaLia.Options
 
         protected virtual bool Download()
         {
-            return DownloadController.Download(CONSTANTS.DOWNLOADURL + this.Key + "/" + this.Key + this._32 + "." + this.Type, CONSTANTS.INSTALL_LOCATION);
+            return DownloadController.Download(CONSTANTS.DOWNLOADURL + this.Key + "/" + this.Key + this.ArchitectureSuffix + "." + this.Type, CONSTANTS.INSTALL_LOCATION);
         }
 
 
@@ -40,7 +40,7 @@ namespace ZalsaLia.Options
         {
             try
             {
-                HttpWebResponse webRes = (HttpWebResponse)((HttpWebRequest)WebRequest.Create(new Uri(CONSTANTS.DOWNLOADURL + this.Key + "/" + this.Key + this._32 + "." + this.Type))).GetResponse();
+                HttpWebResponse webRes = (HttpWebResponse)WebRequest.Create(new Uri(CONSTANTS.DOWNLOADURL + this.Key + "/" + this.Key + this.ArchitectureSuffix + "." + this.Type)).GetResponse();
                 long size = webRes.ContentLength;
                 webRes.Close();
                 // Return the file size in bytes.

@@ -10,7 +10,7 @@ namespace ZalsaLia.Options
     {
         public override OptionGroupEnum Group { get; set; } = OptionGroupEnum.Applications;
         public override string Key { get; set; } = KEY_MARIADB;
-        public override string _32 {
+        public override string ArchitectureSuffix {
             get
             {
                 if (!OS64BIT)
@@ -43,7 +43,7 @@ namespace ZalsaLia.Options
         {
             List<string> parameters = new List<string>();
             parameters.Add("/i");
-            parameters.Add(INSTALL_LOCATION + this.Key + this._32 + "." + this.Type);
+            parameters.Add(INSTALL_LOCATION + this.Key + this.ArchitectureSuffix + "." + this.Type);
             parameters.Add("/passive");
             parameters.Add("DEFAULTUSER=root");
             parameters.Add("PASSWORD=YOUR_DB_PASSWORD");

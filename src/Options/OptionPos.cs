@@ -27,10 +27,10 @@ namespace ZalsaLia.Options
 
         protected override bool Download()
         {
-            bool posDownload = this._Download(this.Key, this.Type);
-            bool posLibDownload = this._Download(KEY_POS_LIB, "zip");
-            bool posDlls = this._Download(KEY_POS_DLL, "zip");
-            bool posSettings = this._Download(KEY_POS_SETTINGS, "zip");
+            bool posDownload = this.DownloadFile(this.Key, this.Type);
+            bool posLibDownload = this.DownloadFile(KEY_POS_LIB, "zip");
+            bool posDlls = this.DownloadFile(KEY_POS_DLL, "zip");
+            bool posSettings = this.DownloadFile(KEY_POS_SETTINGS, "zip");
 
             string posLib = INSTALL_LOCATION + KEY_POS_LIB;
             FileHandler.Unzip(posLib + ".zip", posLib, true, true);
@@ -56,9 +56,9 @@ namespace ZalsaLia.Options
             try
             {
                 RegistryKey localKey = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, view);
-                string keyName = localKey.OpenSubKey(@"SOFTWARE\JavaSoft\Java Runtime Environment").GetValue("CurrentVersion").ToString();
+                string version = localKey.OpenSubKey(@"SOFTWARE\JavaSoft\Java Runtime Environment").GetValue("CurrentVersion").ToString();
 
-                return (!(keyName == null || "".Equals(keyName)));
+                return (!(version == null || "".Equals(version)));
             }
             catch (Exception)
             {
@@ -66,9 +66,9 @@ namespace ZalsaLia.Options
             }
         }
 
-        private bool _Download(string _Key, string _Type)
+        private bool DownloadFile(string key, string type)
         {
-            return Downloader.DownloadController.Download(DOWNLOADURL + _Key + "/" + _Key + "." + _Type, INSTALL_LOCATION);
+            return Downloader.DownloadController.Download(DOWNLOADURL + key + "/" + key + "." + type, INSTALL_LOCATION);
         }
 
         public override bool Configure()
