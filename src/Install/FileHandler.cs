@@ -11,13 +11,13 @@ namespace ZalsaLia.Install
     {
         public static void MoveRenameFile(string FromPath, string ToPath)
         {
-            bool isCopied = true;
+            bool isWaiting = true;
             if (!File.Exists(FromPath))
                 return;
 
             // An empty or locked file never turns ready: after five seconds it is moved as it is.
             DateTime giveUp = DateTime.Now.AddSeconds(5);
-            while (isCopied)
+            while (isWaiting)
             {
                 if (IsFileReady(FromPath) || DateTime.Now > giveUp)
                 {
@@ -27,7 +27,7 @@ namespace ZalsaLia.Install
                     }
                     File.Move(FromPath, ToPath);
 
-                    isCopied = false;
+                    isWaiting = false;
                 }
             }
         }
@@ -55,9 +55,9 @@ namespace ZalsaLia.Install
                 RemoveFolder(path);
             }
 
-            using (Ionic.Zip.ZipFile zip1 = Ionic.Zip.ZipFile.Read(zip))
+            using (ZipFile archive = ZipFile.Read(zip))
             {
-                zip1.ExtractAll(path, overrideFiles ? ExtractExistingFileAction.OverwriteSilently : ExtractExistingFileAction.DoNotOverwrite);
+                archive.ExtractAll(path, overrideFiles ? ExtractExistingFileAction.OverwriteSilently : ExtractExistingFileAction.DoNotOverwrite);
             }
 
             try
