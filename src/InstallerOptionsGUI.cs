@@ -238,7 +238,7 @@ namespace ZalsaLia
             {
                 if (e.Node.Nodes.Count > 0)
                 {
-                    /* Calls the CheckAllChildsNodes method, passing in the current 
+                    /* Calls the CheckAllChildNodes method, passing in the current 
                     Checked value of the TreeNode whose checked state changed. */
                     Console.WriteLine(e.Node.Checked);
                     this.CheckAllChildNodes(e.Node, e.Node.Checked);
